@@ -1,0 +1,22 @@
+using System;
+using NLog;
+
+namespace EzDiff
+{
+    static class Program
+    {
+        public static Logger __logger = LogManager.GetCurrentClassLogger(); 
+        public static bool Logging = false;
+
+        /// <summary>
+        /// The main entry point for the application.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            // Constructing DoStuff runs the whole application; Main returns only after the form
+            // closes.
+            DoStuff stuff = new DoStuff();
+        }
+    }
+}
