@@ -32,10 +32,10 @@ namespace EzDiff
        
 
        /// <summary>
-       /// The cast requires this class ID to yield an Excel application; each Worker starts its own
+       /// Creates Excel's coclass, class ID 00024500-0000-0000-C000-000000000046; each Worker starts its own
        /// instance on construction and releases it only in CleanClose.
        /// </summary>
-       private Microsoft.Office.Interop.Excel._Application excelApp =(Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+       private Microsoft.Office.Interop.Excel._Application excelApp = new Microsoft.Office.Interop.Excel.Application();
        private Microsoft.Office.Interop.Excel.Workbook oldWorkBook;
        private Microsoft.Office.Interop.Excel.Workbook newWorkBook;
        private Microsoft.Office.Interop.Excel.Worksheet wsOldSheet;
@@ -163,6 +163,49 @@ namespace EzDiff
            TotalRows = (int)FindLastRow(wsNewSheet);
            
            return TotalRows;
+       }
+
+       // Mark every cell of the new list that differs from the old row with the same key; a row
+       // whose key the old list lacks is marked whole.
+       public void Compare()
+       {
+           try
+           {
+               if (!WorksheetExists(oldWorkBook, OldSheetName))
+                   throw new ArgumentException("The old list has no sheet named '" + OldSheetName + "'.");
+               if (!WorksheetExists(newWorkBook, NewSheetName))
+                   throw new ArgumentException("The new list has no sheet named '" + NewSheetName + "'.");
+
+               wsOldSheet = oldWorkBook.Sheets[OldSheetName];
+               GetTotalRows();
+               RangeOldEnd = ColumnPK.ToString() + FindLastRow(wsOldSheet).ToString();
+               PrimaryKeys = wsOldSheet.get_Range(RangeStart, RangeOldEnd);
+               int lastColumn = ExcelColumnNameToNumber(LastColumnToWork);
+               int colour = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.Yellow);
+
+               for (int row = FirstDataRow; row <= TotalRows; row++)
+               {
+                   CurValue = Convert.ToString(wsNewSheet.Cells[row, ColumnPK].Value);
+                   firstFind = PrimaryKeys.Find(CurValue, missing, missing, XlLookAt.xlWhole, missing, missing, missing, missing, missing);
+                   if (firstFind != null)
+                       FoundInRow = firstFind.Row;
+                   for (int col = 1; col <= lastColumn; col++)
+                   {
+                       if (firstFind != null)
+                       {
+                           objOld = wsOldSheet.Cells[FoundInRow, col].Value;
+                           objNew = wsNewSheet.Cells[row, col].Value;
+                       }
+                       if (firstFind == null || !equiv(objOld, objNew, tolerance))
+                           wsNewSheet.Cells[row, col].Interior.Color = colour;
+                   }
+               }
+           }
+           catch (Exception ex)
+           {
+               Foutje(true, ex.Message);
+               ErrorFound = true;
+           }
        }
 
        public void CleanClose()
