@@ -214,23 +214,29 @@ namespace EzDiff
            {
                // Saving is skipped when an error was flagged, but both workbooks are still closed
                // and Excel quit either way.
-               if (this.ErrorFound == false)
+               try
                {
-                   newWorkBook.Save();
+                   if (this.ErrorFound == false)
+                   {
+                       newWorkBook.Save();
+                   }
+                   else
+                   {
+                       MessageBox.Show("An error has occurred, the new list will not be saved/overwritten.", "Oops!",MessageBoxButtons.OK, MessageBoxIcon.Error);
+                   }
                }
-               else
+               finally
                {
-                   MessageBox.Show("An error has occurred, the new list will not be saved/overwritten.", "Oops!",MessageBoxButtons.OK, MessageBoxIcon.Error);
+                   ((_Workbook)newWorkBook)?.Close(missing, missing, missing);
+                   ((_Workbook)oldWorkBook)?.Close(missing, missing, missing);
+                   // Quit must follow closing the workbooks; any exception in the sequence is reported
+                   // rather than thrown.
+                   excelApp.Quit();
                }
-
-               ((_Workbook)newWorkBook).Close(missing, missing, missing);
-               ((_Workbook)oldWorkBook).Close(missing, missing, missing);
-               // Quit must follow closing the workbooks; any exception in the sequence is reported
-               // rather than thrown.
-               excelApp.Quit();
            }
            catch (Exception ex)
            {
+               Foutje(true, ex.Message);
                MessageBox.Show("An error has occurred, Excel could not be closed correctly: " + ex.Message.ToString(), "Oops!", MessageBoxButtons.OK, MessageBoxIcon.Error);
            }
            
@@ -266,7 +272,7 @@ namespace EzDiff
                    // Strictly below the tolerance: 1.00005 vs 1.0 is equal, 1.0002 vs 1.0 is not.
                    // A numeric first value against non-numeric text is unequal; the reverse falls
                    // through to text comparison.
-                   if (Math.Abs(Convert.ToDouble(obj2) - Convert.ToDouble(obj1)) < tolerance)
+                   if (Math.Abs(double.Parse(obj2.ToString().Trim(), NumberStyles.Any) - double.Parse(obj1.ToString().Trim(), NumberStyles.Any)) < tolerance)
                        return true;
                    else
                        return false;

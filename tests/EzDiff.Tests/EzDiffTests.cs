@@ -40,7 +40,13 @@ namespace EzDiff.Tests
             worker.FirstDataRow = 2;
             worker.LastColumnToWork = lastColumn;
             worker.Compare();
-            worker.CleanClose();
+            // The timer closes the MessageBox that CleanClose shows on an error.
+            using (Timer timer = new Timer { Interval = 500 })
+            {
+                timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Close(); };
+                timer.Start();
+                worker.CleanClose();
+            }
             return worker;
         }
 
@@ -71,7 +77,7 @@ namespace EzDiff.Tests
         {
             string oldFile = WriteList(
                 new object[] { "Key", "Name", "Amount" },
-                new object[] { 1, "apple", 1.0 },
+                new object[] { 1, "apple", -1.0 },
                 new object[] { 2, "pear", "" },
                 new object[] { 3, "plum", 3.0 },
                 new object[] { 4, "fig", 4.0 },
@@ -79,7 +85,7 @@ namespace EzDiff.Tests
             string newFile = WriteList(
                 new object[] { "Key", "Name", "Amount" },
                 new object[] { 2, "pear", "" },
-                new object[] { 1, "Apple", 1.0 },
+                new object[] { 1, "Apple", "(1)" },
                 new object[] { 3, "plum", 3.5 },
                 new object[] { 4, "fig", 4.00005 },
                 new object[] { 5, "kiwi", 5.0 },
@@ -98,19 +104,16 @@ namespace EzDiff.Tests
         }
 
         [Theory]
-        [InlineData("Lijst", "C", "no sheet named 'Lijst'")]
-        [InlineData("List", "", "columnName")]
-        public void AnErrorSavesNothing(string sheet, string lastColumn, string message)
+        [InlineData("Lijst", "C", "no sheet named 'Lijst'", false)]
+        [InlineData("List", "C", "Sharing violation", true)]
+        public void AnErrorSavesNothing(string sheet, string lastColumn, string message, bool locked)
         {
             string oldFile = WriteList(new object[] { "Key" }, new object[] { 1 });
             string newFile = WriteList(new object[] { "Key" }, new object[] { 2 });
             byte[] before = File.ReadAllBytes(newFile);
 
-            // CleanClose says in a MessageBox that nothing is saved; the timer closes it.
-            using (Timer timer = new Timer { Interval = 500 })
+            using (locked ? File.OpenRead(newFile) : null)
             {
-                timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Close(); };
-                timer.Start();
                 Worker worker = Compare(oldFile, newFile, sheet, lastColumn);
                 Assert.True(worker.Error.IsSet);
                 Assert.Contains(message, worker.Error.ErrorMessage);
