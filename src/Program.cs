@@ -14,9 +14,9 @@ namespace EzDiff
         [STAThread]
         static void Main()
         {
-            // Constructing DoStuff runs the whole application; Main returns only after the form
+            // Constructing Launcher runs the whole application; Main returns only after the form
             // closes.
-            DoStuff stuff = new DoStuff();
+            new Launcher();
         }
     }
 }

@@ -2,14 +2,14 @@ using NLog;
 
 namespace EzDiff
 {
-    class DoStuff
+    class Launcher
     {
-        public DoStuff()
+        public Launcher()
         {
             // Logging is off unless Program.Logging is set to true before this runs.
             if (Program.Logging == true)
             {
-                Program.__logger.Info("Started DoStuff");
+                Program.__logger.Info("Started Launcher");
             }
             // These settings must be applied before the first form is created, so they come before
             // Form1.
