@@ -9,7 +9,7 @@ namespace EzDiff
             // Logging is off unless Program.Logging is set to true before this runs.
             if (Program.Logging == true)
             {
-                Program.__logger.Info("Started Launcher");
+                Program.Logger.Info("Started Launcher");
             }
             // These settings must be applied before the first form is created, so they come before
             // Form1.
@@ -20,7 +20,7 @@ namespace EzDiff
             f1.CheckVersion();
             if (Program.Logging == true)
             {
-                Program.__logger.Info("Initiating the form.");
+                Program.Logger.Info("Initiating the form.");
             }
             System.Windows.Forms.Application.Run(f1);
         }

@@ -5,7 +5,7 @@ namespace EzDiff
 {
     static class Program
     {
-        public static Logger __logger = LogManager.GetCurrentClassLogger(); 
+        public static Logger Logger = LogManager.GetCurrentClassLogger(); 
         public static bool Logging = false;
 
         /// <summary>
