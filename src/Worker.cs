@@ -143,12 +143,10 @@ namespace EzDiff
        // Get the Last row of the selected column.
        private long FindLastRow(Worksheet ws)
        {
-           long lastRow = 0;
-           long result = ws.Rows.Count;
+           long rowCount = ws.Rows.Count;
            // From the sheet's last row, moves up to the last non-empty cell in the key column;
            // keys in A5..A120 give 120. An empty column ends at row 1.
-           lastRow =  ws.Cells[result,ColumnPK.ToString()].End(XlDirection.xlUp).Row;
-           return lastRow;
+           return ws.Cells[rowCount, ColumnPK].End(XlDirection.xlUp).Row;
        }
        public int GetTotalRows()
        {
@@ -156,8 +154,8 @@ namespace EzDiff
            // in it.
            wsNewSheet = newWorkBook.Sheets[NewSheetName];
 
-           RangeStart = ColumnPK.ToString() + FirstDataRow.ToString();
-           RangeNewEnd = ColumnPK.ToString() + FindLastRow(wsNewSheet).ToString();
+           RangeStart = ColumnPK + FirstDataRow.ToString();
+           RangeNewEnd = ColumnPK + FindLastRow(wsNewSheet).ToString();
            // This is the last used row number, not a count; FirstDataRow is not subtracted, so
            // rows above the data are included.
            TotalRows = (int)FindLastRow(wsNewSheet);
@@ -178,7 +176,7 @@ namespace EzDiff
 
                wsOldSheet = oldWorkBook.Sheets[OldSheetName];
                GetTotalRows();
-               RangeOldEnd = ColumnPK.ToString() + FindLastRow(wsOldSheet).ToString();
+               RangeOldEnd = ColumnPK + FindLastRow(wsOldSheet).ToString();
                PrimaryKeys = wsOldSheet.get_Range(RangeStart, RangeOldEnd);
                int lastColumn = ExcelColumnNameToNumber(LastColumnToWork);
                int colour = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.Yellow);
@@ -237,7 +235,7 @@ namespace EzDiff
            catch (Exception ex)
            {
                Foutje(true, ex.Message);
-               MessageBox.Show("An error has occurred, Excel could not be closed correctly: " + ex.Message.ToString(), "Oops!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+               MessageBox.Show("An error has occurred, Excel could not be closed correctly: " + ex.Message, "Oops!", MessageBoxButtons.OK, MessageBoxIcon.Error);
            }
            
        }
