@@ -27,7 +27,7 @@ namespace EzDiff.Tests
         }
 
         // Runs a comparison as Form1 does.
-        static Worker Compare(string oldFile, string newFile, string sheet, string lastColumn)
+        static Worker Compare(string oldFile, string newFile, string sheet)
         {
             Worker worker = new Worker();
             worker.OldRevi = oldFile;
@@ -38,7 +38,7 @@ namespace EzDiff.Tests
             worker.NewSheetName = sheet;
             worker.ColumnPK = "A";
             worker.FirstDataRow = 2;
-            worker.LastColumnToWork = lastColumn;
+            worker.LastColumnToWork = "C";
             worker.Compare();
             // The timer closes the MessageBox that CleanClose shows on an error.
             using (Timer timer = new Timer { Interval = 500 })
@@ -91,7 +91,7 @@ namespace EzDiff.Tests
                 new object[] { 5, "kiwi", 5.0 },
                 new object[] { 6, "lime", 6.0 });
 
-            Worker worker = Compare(oldFile, newFile, "List", "C");
+            Worker worker = Compare(oldFile, newFile, "List");
 
             Assert.False(worker.Error.IsSet, worker.Error.ErrorMessage);
             using (XLWorkbook book = new XLWorkbook(newFile))
@@ -104,9 +104,9 @@ namespace EzDiff.Tests
         }
 
         [Theory]
-        [InlineData("Lijst", "C", "no sheet named 'Lijst'", false)]
-        [InlineData("List", "C", "Sharing violation", true)]
-        public void AnErrorSavesNothing(string sheet, string lastColumn, string message, bool locked)
+        [InlineData("Lijst", "no sheet named 'Lijst'", false)]
+        [InlineData("List", "Sharing violation", true)]
+        public void AnErrorSavesNothing(string sheet, string message, bool locked)
         {
             string oldFile = WriteList(new object[] { "Key" }, new object[] { 1 });
             string newFile = WriteList(new object[] { "Key" }, new object[] { 2 });
@@ -114,7 +114,7 @@ namespace EzDiff.Tests
 
             using (locked ? File.OpenRead(newFile) : null)
             {
-                Worker worker = Compare(oldFile, newFile, sheet, lastColumn);
+                Worker worker = Compare(oldFile, newFile, sheet);
                 Assert.True(worker.Error.IsSet);
                 Assert.Contains(message, worker.Error.ErrorMessage);
             }
